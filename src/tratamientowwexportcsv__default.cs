@@ -73,8 +73,8 @@ namespace GeneXus.Programs {
          StringBuilder sWhereString = new StringBuilder();
          String scmdbuf;
          // One slot per ParDef in prmP00AT2. A slot left at 0 means the parameter is bound.
-         short[] GXv_int1 = new short [44] ;
-         Object[] GXv_Object2 = new Object [2] ;
+         short[] skipFlags = new short [44] ;
+         Object[] statement = new Object [2] ;
          // The column order here fixes the ordinals read in getResults: 1 TraHora, 2 TraFecha, 3
          // TraUsuario, 4 TraHomologado, 5 TraReal.
          scmdbuf = "SELECT [TraHora], [TraFecha], [TraUsuario], [TraHomologado], [TraReal] FROM [Tratamiento]";
@@ -87,7 +87,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[0] = 1;
+            skipFlags[0] = 1;
          }
          // Operator 1 puts a leading '%' before the bound value, so the match can start anywhere
          // in the column. It reuses the same parameter name as the operator 0 test, but the two
@@ -98,7 +98,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[1] = 1;
+            skipFlags[1] = 1;
          }
          // The standardized-name filter takes no operator and always compares for equality.
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAHOMOLOGADO") == 0 ) && ! (String.IsNullOrEmpty(StringUtil.RTrim( AV80Tratamientowwds_4_trahomologado1 ))) )
@@ -107,7 +107,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[2] = 1;
+            skipFlags[2] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAUSUARIO") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV81Tratamientowwds_5_trausuario1 ))) ) )
          {
@@ -115,7 +115,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[3] = 1;
+            skipFlags[3] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAUSUARIO") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV81Tratamientowwds_5_trausuario1 ))) ) )
          {
@@ -123,7 +123,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[4] = 1;
+            skipFlags[4] = 1;
          }
          // The date operators are 0 for <, 1 for =, 2 for >, and 3 for a range. DateTime.MinValue
          // stands for an empty date and adds no condition.
@@ -133,7 +133,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[5] = 1;
+            skipFlags[5] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAFECHA") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 1 ) && ( ! (DateTime.MinValue==AV82Tratamientowwds_6_trafecha1) ) )
          {
@@ -141,7 +141,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[6] = 1;
+            skipFlags[6] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAFECHA") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 2 ) && ( ! (DateTime.MinValue==AV82Tratamientowwds_6_trafecha1) ) )
          {
@@ -149,7 +149,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[7] = 1;
+            skipFlags[7] = 1;
          }
          // Operator 3 splits into two conditions: a >= bound from the date and a <= bound from the
          // date-to value. Either bound can be missing, which leaves that side of the range open.
@@ -160,7 +160,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[8] = 1;
+            skipFlags[8] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAFECHA") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 3 ) && ( ! (DateTime.MinValue==AV83Tratamientowwds_7_trafecha_to1) ) )
          {
@@ -168,7 +168,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[9] = 1;
+            skipFlags[9] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAHORA") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV84Tratamientowwds_8_trahora1 ))) ) )
          {
@@ -176,7 +176,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[10] = 1;
+            skipFlags[10] = 1;
          }
          if ( ( StringUtil.StrCmp(AV77Tratamientowwds_1_dynamicfiltersselector1, "TRAHORA") == 0 ) && ( AV78Tratamientowwds_2_dynamicfiltersoperator1 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV84Tratamientowwds_8_trahora1 ))) ) )
          {
@@ -184,7 +184,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[11] = 1;
+            skipFlags[11] = 1;
          }
          // Second filter. It takes part only when its enabled flag is set, and otherwise every
          // slot from 12 to 23 is flagged as skipped. It uses the same layout as the first filter,
@@ -195,7 +195,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[12] = 1;
+            skipFlags[12] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAREAL") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV88Tratamientowwds_12_trareal2 ))) ) )
          {
@@ -203,7 +203,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[13] = 1;
+            skipFlags[13] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAHOMOLOGADO") == 0 ) && ! (String.IsNullOrEmpty(StringUtil.RTrim( AV89Tratamientowwds_13_trahomologado2 ))) )
          {
@@ -211,7 +211,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[14] = 1;
+            skipFlags[14] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAUSUARIO") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV90Tratamientowwds_14_trausuario2 ))) ) )
          {
@@ -219,7 +219,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[15] = 1;
+            skipFlags[15] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAUSUARIO") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV90Tratamientowwds_14_trausuario2 ))) ) )
          {
@@ -227,7 +227,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[16] = 1;
+            skipFlags[16] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAFECHA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 0 ) && ( ! (DateTime.MinValue==AV91Tratamientowwds_15_trafecha2) ) )
          {
@@ -235,7 +235,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[17] = 1;
+            skipFlags[17] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAFECHA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 1 ) && ( ! (DateTime.MinValue==AV91Tratamientowwds_15_trafecha2) ) )
          {
@@ -243,7 +243,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[18] = 1;
+            skipFlags[18] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAFECHA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 2 ) && ( ! (DateTime.MinValue==AV91Tratamientowwds_15_trafecha2) ) )
          {
@@ -251,7 +251,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[19] = 1;
+            skipFlags[19] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAFECHA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 3 ) && ( ! (DateTime.MinValue==AV91Tratamientowwds_15_trafecha2) ) )
          {
@@ -259,7 +259,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[20] = 1;
+            skipFlags[20] = 1;
          }
          // The upper bound of range operator 3 for the second filter.
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAFECHA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 3 ) && ( ! (DateTime.MinValue==AV92Tratamientowwds_16_trafecha_to2) ) )
@@ -268,7 +268,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[21] = 1;
+            skipFlags[21] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAHORA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV93Tratamientowwds_17_trahora2 ))) ) )
          {
@@ -276,7 +276,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[22] = 1;
+            skipFlags[22] = 1;
          }
          if ( AV85Tratamientowwds_9_dynamicfiltersenabled2 && ( StringUtil.StrCmp(AV86Tratamientowwds_10_dynamicfiltersselector2, "TRAHORA") == 0 ) && ( AV87Tratamientowwds_11_dynamicfiltersoperator2 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV93Tratamientowwds_17_trahora2 ))) ) )
          {
@@ -284,7 +284,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[23] = 1;
+            skipFlags[23] = 1;
          }
          // Third filter, with the same rules as the second. Its slots run from 24 to 35.
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAREAL") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV97Tratamientowwds_21_trareal3 ))) ) )
@@ -293,7 +293,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[24] = 1;
+            skipFlags[24] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAREAL") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV97Tratamientowwds_21_trareal3 ))) ) )
          {
@@ -301,7 +301,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[25] = 1;
+            skipFlags[25] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAHOMOLOGADO") == 0 ) && ! (String.IsNullOrEmpty(StringUtil.RTrim( AV98Tratamientowwds_22_trahomologado3 ))) )
          {
@@ -309,7 +309,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[26] = 1;
+            skipFlags[26] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAUSUARIO") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV99Tratamientowwds_23_trausuario3 ))) ) )
          {
@@ -317,7 +317,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[27] = 1;
+            skipFlags[27] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAUSUARIO") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV99Tratamientowwds_23_trausuario3 ))) ) )
          {
@@ -325,7 +325,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[28] = 1;
+            skipFlags[28] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAFECHA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 0 ) && ( ! (DateTime.MinValue==AV100Tratamientowwds_24_trafecha3) ) )
          {
@@ -333,7 +333,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[29] = 1;
+            skipFlags[29] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAFECHA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 1 ) && ( ! (DateTime.MinValue==AV100Tratamientowwds_24_trafecha3) ) )
          {
@@ -341,7 +341,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[30] = 1;
+            skipFlags[30] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAFECHA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 2 ) && ( ! (DateTime.MinValue==AV100Tratamientowwds_24_trafecha3) ) )
          {
@@ -349,7 +349,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[31] = 1;
+            skipFlags[31] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAFECHA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 3 ) && ( ! (DateTime.MinValue==AV100Tratamientowwds_24_trafecha3) ) )
          {
@@ -357,7 +357,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[32] = 1;
+            skipFlags[32] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAFECHA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 3 ) && ( ! (DateTime.MinValue==AV101Tratamientowwds_25_trafecha_to3) ) )
          {
@@ -365,7 +365,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[33] = 1;
+            skipFlags[33] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAHORA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 0 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV102Tratamientowwds_26_trahora3 ))) ) )
          {
@@ -373,7 +373,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[34] = 1;
+            skipFlags[34] = 1;
          }
          if ( AV94Tratamientowwds_18_dynamicfiltersenabled3 && ( StringUtil.StrCmp(AV95Tratamientowwds_19_dynamicfiltersselector3, "TRAHORA") == 0 ) && ( AV96Tratamientowwds_20_dynamicfiltersoperator3 == 1 ) && ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV102Tratamientowwds_26_trahora3 ))) ) )
          {
@@ -381,7 +381,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[35] = 1;
+            skipFlags[35] = 1;
          }
          // Column filters follow. A non-blank _sel value takes precedence, so the LIKE pattern is
          // used only when no exact selection is given.
@@ -391,7 +391,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[36] = 1;
+            skipFlags[36] = 1;
          }
          // An exact match on the selected value. Slot 37 is bound only here.
          if ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV104Tratamientowwds_28_tftrareal_sel))) )
@@ -400,10 +400,10 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[37] = 1;
+            skipFlags[37] = 1;
          }
          // The selected standardized names are placed into the SQL text as an IN list and not
-         // bound as parameters, so this block has no slot in GXv_int1 or in prmP00AT2. An empty
+         // bound as parameters, so this block has no slot in skipFlags or in prmP00AT2. An empty
          // collection adds no condition.
          if ( AV105Tratamientowwds_29_tftrahomologado_sels_Count > 0 )
          {
@@ -415,7 +415,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[38] = 1;
+            skipFlags[38] = 1;
          }
          if ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV107Tratamientowwds_31_tftrausuario_sel))) )
          {
@@ -423,7 +423,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[39] = 1;
+            skipFlags[39] = 1;
          }
          // The column date filter is an inclusive range. Each end is applied on its own, and
          // MinValue leaves that end open.
@@ -433,7 +433,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[40] = 1;
+            skipFlags[40] = 1;
          }
          if ( ! (DateTime.MinValue==AV109Tratamientowwds_33_tftrafecha_to) )
          {
@@ -441,7 +441,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[41] = 1;
+            skipFlags[41] = 1;
          }
          // The same rule as the other column filters: an exact selection takes precedence over the
          // pattern.
@@ -451,7 +451,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[42] = 1;
+            skipFlags[42] = 1;
          }
          if ( ! (String.IsNullOrEmpty(StringUtil.RTrim( AV111Tratamientowwds_35_tftrahora_sel))) )
          {
@@ -459,7 +459,7 @@ namespace GeneXus.Programs {
          }
          else
          {
-            GXv_int1[43] = 1;
+            skipFlags[43] = 1;
          }
          // AddWhere is assumed to supply the WHERE and AND keywords. If no filter applies, the
          // builder stays empty and every row is read.
@@ -513,9 +513,9 @@ namespace GeneXus.Programs {
          }
          // The caller expects element 0 to be the SQL text and element 1 to be the skip flags
          // aligned with prmP00AT2.
-         GXv_Object2[0] = scmdbuf;
-         GXv_Object2[1] = GXv_int1;
-         return GXv_Object2 ;
+         statement[0] = scmdbuf;
+         statement[1] = skipFlags;
+         return statement ;
       }
 
       /// <summary>
