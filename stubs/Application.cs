@@ -1,5 +1,5 @@
-// Stand-in for the runtime's application and utility types (GeneXus.Application, GeneXus.Utils,
-// GeneXus.Procedure): only the members that the helper calls.
+// Stand-in for the runtime's application and utility types (GeneXus.Application, GeneXus.Utils):
+// only the members that the helper calls.
 using System;
 using System.Collections.Generic;
 namespace GeneXus.Application {
@@ -7,16 +7,6 @@ namespace GeneXus.Application {
    /// The context that the data layer passes through getDynamicStatement; the helper uses none of it.
    /// </summary>
    public interface IGxContext
-   {
-   }
-
-}
-
-namespace GeneXus.Procedure {
-   /// <summary>
-   /// Lets the helper's using of this namespace resolve; the helper takes nothing from it.
-   /// </summary>
-   public static class NamespaceAnchor
    {
    }
 
