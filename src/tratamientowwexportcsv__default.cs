@@ -460,7 +460,7 @@ namespace GeneXus.Programs {
          {
             skipFlags[43] = 1;
          }
-         // AddWhere is assumed to supply the WHERE and AND keywords. If no filter applies, the
+         // AddWhere supplies the WHERE and AND keywords. If no filter applies, the
          // builder stays empty and every row is read.
          scmdbuf = scmdbuf + sWhereString;
          // Sort codes run from 1 to 6. Code 1 always sorts ascending by real name and then by
